@@ -34,10 +34,9 @@ namespace Meldator.Interaction
 
         public SelectablePhysicalTrigger Start()
         {
-            // Each call adds the handler again, so calling Start twice makes every touch send two
-            // press events.
             for (int i = 0; i < data.colliderProxies.Length; i++)
             {
+                data.colliderProxies[i].onTriggerEnter -= OnColliderTriggerEnter;
                 data.colliderProxies[i].onTriggerEnter += OnColliderTriggerEnter;
             }
 

@@ -1,0 +1,13 @@
+namespace Meldator
+{
+    public interface ILogicLifecycle<T>
+    {
+        T Start();
+
+        void End();
+    }
+
+    public class MeldatorPhysicalHandData
+    {
+    }
+}
